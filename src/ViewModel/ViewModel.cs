@@ -1,5 +1,6 @@
 using SpsProjekteAktualisieren.Commands;
 using SpsProjekteAktualisieren.Model;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
@@ -13,6 +14,20 @@ namespace SpsProjekteAktualisieren.ViewModel
     {
         readonly ProjekteAktualsieren projekteAktual;
         public ProjekteAktualsieren ProjekteAktualsieren { get => projekteAktual; }
+
+        public ViewModel()
+        {
+            projekteAktual = new ProjekteAktualsieren
+            {
+                AlleDateiListen = new DateiListe { AlleDateien = new ObservableCollection<DateiEigenschaften>() },
+                OrdnerStruktur = new ProjektVerzeichnisse { AlleProjektVerzeichnisse = new ObservableCollection<Ordner>() }
+            };
+            foreach (string name in new[] { "AWL", "DOK", "HIS", "HMI", "PLC", "PLM", "SBK", "SFC", "TST" })
+            {
+                projekteAktual.OrdnerStruktur.AlleProjektVerzeichnisse.Add(
+                    new Ordner { Quelle = name, Ziel = name, Kommentar = "Projektordner " + name });
+            }
+        }
 
         // die notwendigen Klassenvariablen
         VisuAnzeigen viAnzeige = new VisuAnzeigen();
@@ -38,7 +53,15 @@ namespace SpsProjekteAktualisieren.ViewModel
         /// <summary>
         /// The type is object, so the view can show any value, not only strings.
         /// </summary>
-        public object TextBoxText { get => textBoxText; set => textBoxText = value; }
+        public object TextBoxText
+        {
+            get => textBoxText;
+            set
+            {
+                textBoxText = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(TextBoxText)));
+            }
+        }
 
         // Klasse implementiert INotifyPropertyChanged
         public event PropertyChangedEventHandler PropertyChanged;
