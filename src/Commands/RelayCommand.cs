@@ -10,11 +10,14 @@ namespace SpsProjekteAktualisieren.Commands
     {
         public event EventHandler CanExecuteChanged;
 
+        readonly Action<object> execute;
+        public RelayCommand(Action<object> execute) { this.execute = execute; }
+
         /// <summary>
         /// This always returns true, so bound buttons stay enabled.
         /// </summary>
         public bool CanExecute(object parameter) => true;
 
-        public void Execute(object parameter) { }
+        public void Execute(object parameter) => execute(parameter);
     }       // Class: RelayCommand
 }       // Namespace: SpsProjekteAktualisieren.Commands

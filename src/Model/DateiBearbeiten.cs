@@ -25,6 +25,19 @@ namespace SpsProjekteAktualisieren.Model
         /// </summary>
         public static bool FilesAreEqual(FileInfo first, FileInfo second)
         {
+            if (!second.Exists || first.Length != second.Length)
+                return false;
+            using (FileStream erste = first.OpenRead())
+            using (FileStream zweite = second.OpenRead())
+            {
+                int zeichen;
+                do
+                {
+                    zeichen = erste.ReadByte();
+                    if (zeichen != zweite.ReadByte())
+                        return false;
+                } while (zeichen != -1);
+            }
             return true;
         }
     }

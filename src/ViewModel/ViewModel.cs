@@ -2,6 +2,7 @@ using SpsProjekteAktualisieren.Commands;
 using SpsProjekteAktualisieren.Model;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.IO;
 using System.Windows;
 using System.Windows.Input;
 
@@ -27,6 +28,38 @@ namespace SpsProjekteAktualisieren.ViewModel
                 projekteAktual.OrdnerStruktur.AlleProjektVerzeichnisse.Add(
                     new Ordner { Quelle = name, Ziel = name, Kommentar = "Projektordner " + name });
             }
+            btnAktualisieren = new RelayCommand(Aktualisieren);
+        }
+
+        /// <summary>
+        /// Kopiert jede neue oder geänderte Datei der Projektordner vom Server in den lokalen Ordner.
+        /// </summary>
+        void Aktualisieren(object parameter)
+        {
+            ObservableCollection<DateiEigenschaften> dateien = projekteAktual.AlleDateiListen.AlleDateien;
+            dateien.Clear();
+            if (!Directory.Exists(projekteAktual.QuellOrdner) || string.IsNullOrEmpty(projekteAktual.ZielOrdner))
+            {
+                ViAnzeige.TextBoxText = "Quellordner nicht gefunden oder Zielordner leer, nichts kopiert.";
+                return;
+            }
+            foreach (Ordner ordner in projekteAktual.OrdnerStruktur.AlleProjektVerzeichnisse)
+            {
+                string quelle = Path.Combine(projekteAktual.QuellOrdner, ordner.Quelle);
+                if (!Directory.Exists(quelle))
+                    continue;
+                foreach (string datei in Directory.GetFiles(quelle, "*", SearchOption.AllDirectories))
+                {
+                    FileInfo ziel = new FileInfo(Path.Combine(projekteAktual.ZielOrdner, ordner.Ziel, datei.Substring(quelle.Length + 1)));
+                    bool neu = !ziel.Exists;
+                    if (ProjekteAktualsieren.FilesAreEqual(new FileInfo(datei), ziel))
+                        continue;
+                    Directory.CreateDirectory(ziel.DirectoryName);
+                    File.Copy(datei, ziel.FullName, true);
+                    dateien.Add(new DateiEigenschaften { Dateiname = ziel.FullName, Beschreibung = neu ? "neu" : "geändert" });
+                }
+            }
+            ViAnzeige.TextBoxText = dateien.Count + " Dateien kopiert.";
         }
 
         // die notwendigen Klassenvariablen
